@@ -8,13 +8,14 @@ public class levels : MonoBehaviour {
 	
 
     /// <summary>
-    /// Never assigned here, so it stays 0 and only LEVEL 1 opens; buttons 2 to 10 do nothing when
-    /// pressed.
+    /// The number of unlocked levels, read from the saved progress at Start; LEVEL n opens when it
+    /// is at least n.
     /// </summary>
     int levelcompletecheck1;
 	// Use this for initialization
 	void Start () 
 	{
+		levelcompletecheck1 = PlayerPrefs.GetInt(gameEnum.LevelsUnlocked);
 		
 		
 
