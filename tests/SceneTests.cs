@@ -153,31 +153,19 @@ public class SceneTests
 		Assert.False(mute.mute1);
 		Assert.Equal(1, AudioListener.volume);
 	}
-}
-
-public class LevelPickerTests
-{
-	public LevelPickerTests ()
-	{
-		EngineLoop.Reset();
-	}
-
-	static void TapIn (string scene, float x, float y)
-	{
-		Program.Open(scene);
-		Program.Wait(1f / 30);
-		Program.Tap(x, y);
-	}
 
 	[Fact]
 	public void LevelsOpenUpToTheSavedNumberUnlocked ()
 	{
-		TapIn("levels", 250, 600);
+		Open("levels");
+		Program.Tap(250, 600);
 		Assert.Equal("LEVEL1", Application.loadedLevelName);
 		PlayerPrefs.SetInt(gameEnum.LevelsUnlocked, 3);
-		TapIn("levels", 680, 600);
+		Open("levels");
+		Program.Tap(680, 600);
 		Assert.Equal("LEVEL3", Application.loadedLevelName);
-		TapIn("levels", 250, 470);
+		Open("levels");
+		Program.Tap(250, 470);
 		Assert.Equal("levels", Application.loadedLevelName);
 	}
 }
