@@ -9,6 +9,10 @@ public class mute : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
+		if(mute1)
+		{
+			transform.guiTexture.texture=muteTex;
+		}
 	}
 	void OnMouseDown()
 	{
