@@ -7,7 +7,7 @@ using UnityEngine;
 public class levelfail : MonoBehaviour
 {
 	GUITexture background;
-	GUITexture brsh;
+	GUITexture completetext;
 	GUITexture lboard;
 	GUITexture google;
 	GUITexture achiev;
@@ -32,7 +32,7 @@ public class levelfail : MonoBehaviour
 	Vector3 _lboardpos=new Vector3(0.01f,0,1);
 	Vector3 _googlepos=new Vector3(0.632f,0.04f,1);
 	Vector3 _achpos=new Vector3(0.1f,0,1);
-	Vector3 _brshpos=new Vector3(0.2f,0.2f,1);
+	Vector3 _completetextpos=new Vector3(0.2f,0.2f,1);
 
 	int reloadlevel;
 	bool mgamesclicked;
@@ -46,8 +46,8 @@ public class levelfail : MonoBehaviour
 		// scale with the device; e.g. at 1280x720 home is 116x106 px.
 		background.pixelInset = new Rect(0,0,Screen.width,Screen.height);
 		
-		brsh = GameObject.Find("completetext").guiTexture;
-		brsh.pixelInset=new Rect(0,0,Screen.width/1.75f,(Screen.height/2));
+		completetext = GameObject.Find("completetext").guiTexture;
+		completetext.pixelInset=new Rect(0,0,Screen.width/1.75f,(Screen.height/2));
 		
 		title=GameObject.Find("title").guiTexture;
 		title.pixelInset=new Rect(0,0,Screen.width/4,Screen.height/10);
@@ -98,7 +98,7 @@ public class levelfail : MonoBehaviour
 		iTween.MoveTo(lboard.gameObject,iTween.Hash("y",_lboardpos.y,"time",0.5,"delay",1,"easetype","easeOutQuint"));
 		iTween.MoveTo(google.gameObject,iTween.Hash("y",_googlepos.y,"time",0.5,"delay",1,"easetype","easeOutQuint"));
 		iTween.MoveTo(achiev.gameObject,iTween.Hash("y",_achpos.y,"time",0.5,"delay",1,"easetype","easeOutQuint"));
-		iTween.MoveTo(brsh.gameObject,iTween.Hash("y",_brshpos.y,"time",0.5,"delay",1,"easetype","easeOutQuint"));
+		iTween.MoveTo(completetext.gameObject,iTween.Hash("y",_completetextpos.y,"time",0.5,"delay",1,"easetype","easeOutQuint"));
 		
 		// The ad is delayed 2 s so it appears after the 1 s delay plus the slide-ins have
 		// finished.
