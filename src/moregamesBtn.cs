@@ -19,11 +19,11 @@ public class moregamesBtn : MonoBehaviour
 	{
 		if (Input.GetMouseButtonUp(0) && !BribeviaAdsManager.Instance.IsShowingWebview)
         {
-        	downFun();
+        	CheckTap();
         }	
 		
 	}
-	void downFun()
+	void CheckTap()
 	{
 		if(guiTexture.HitTest(Input.mousePosition))
     	{
