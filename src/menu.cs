@@ -40,8 +40,8 @@ public class menu : MonoBehaviour
 	Vector3 _noadPos=new Vector3(-0.1f,0.83f,1);
 	void Start () 
 	{
-		// -1 keeps the device screen from dimming while the menu is open.
-		Screen.sleepTimeout = -1;	
+		// Keeps the device screen from dimming while the menu is open.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;	
 		// Defaults are written only when a key is absent, so existing progress is never reset;
 		// level 1 starts unlocked and trucks 2 to 5 locked.
 		if(!PlayerPrefs.HasKey(gameEnum.LevelsUnlocked))

@@ -11,6 +11,11 @@ namespace UnityEngine
 		public static int sleepTimeout;
 	}
 
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	/// <summary>
 	/// The host sets mousePosition, mouseHeld, keysHeld and touches; "Down" and "Up" last one frame.
 	/// </summary>
